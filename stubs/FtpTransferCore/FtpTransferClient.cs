@@ -102,8 +102,9 @@ namespace FtpTransferCore
         {
             var proxyType = _proxy.ConnectionType == ProxyConnectionType.Http ? ProxyTypes.Http
                 : _proxy.ConnectionType == ProxyConnectionType.Socks5 ? ProxyTypes.Socks5 : ProxyTypes.None;
+            var proxyCredentials = ProxyCredentials;
             var connectionInfo = new ConnectionInfo(_host, _port, _credentials.UserName, proxyType, _proxy.HostAddress,
-                _proxy.Port, ProxyCredentials?.UserName, ProxyCredentials?.Password,
+                _proxy.Port, proxyCredentials?.UserName, proxyCredentials?.Password,
                 new PasswordAuthenticationMethod(_credentials.UserName, _credentials.Password));
             using (var client = new SftpClient(connectionInfo))
             {
