@@ -77,22 +77,22 @@ namespace FileUploader
         /// Credentials are copied even when authentication is not required; the flag alone decides
         /// whether they are used.
         /// </summary>
-        private static FtpTransferCore.ClientSettings.ProxySettings ToModernProxySettings(DSUtilities.Controls.ProxySettings o)
+        private static FtpTransferCore.ClientSettings.ProxySettings ToModernProxySettings(DSUtilities.Controls.ProxySettings proxySettings)
         {
             return new FtpTransferCore.ClientSettings.ProxySettings
             {
-                IsAuthenticationRequired = o.AuthenticationRequired,
-                HostAddress = o.Host,
-                UserName = o.UserName,
-                Password = o.Password,
-                Port = o.Port,
-                ConnectionType = GetModernProxyType(o)
+                IsAuthenticationRequired = proxySettings.AuthenticationRequired,
+                HostAddress = proxySettings.Host,
+                UserName = proxySettings.UserName,
+                Password = proxySettings.Password,
+                Port = proxySettings.Port,
+                ConnectionType = GetModernProxyType(proxySettings)
             };
         }
 
-        private static ProxyConnectionType GetModernProxyType(DSUtilities.Controls.ProxySettings o)
+        private static ProxyConnectionType GetModernProxyType(DSUtilities.Controls.ProxySettings proxySettings)
         {
-            switch (o.ProxyProtocol)
+            switch (proxySettings.ProxyProtocol)
             {
                 case DSUtilities.Controls.ProxyProtocol.None:
                     return ProxyConnectionType.None;
